@@ -1,0 +1,230 @@
+using System;
+
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Obsalin;
+using Sunny.UI;
+using System.Xml.Serialization;
+
+namespace Obsalin
+{
+    public partial class FrmDalveNexSetting : UIEditForm
+    {
+        private AppSession Session;
+        private bool SdhInit = false;
+        private IContainer components = null;
+        private UITabControl Tab1;
+        private TabPage TabOptions;
+        private TabPage TabFilters;
+        private UITextBox FilterUrls;
+        private UILabel LblFilterUrls;
+        private UILabel LblSecond1;
+        private UITextBox IntervalListMin;
+        private UILabel LblIntervalList;
+        private UILabel uiLabel11;
+        private UITextBox IntervalListMax;
+        private UILabel uiLabel7;
+        private UITextBox IntervalNextPageMax;
+        private UILabel LblSecond2;
+        private UITextBox IntervalNextPageMin;
+        private UILabel LblIntervalNextPage;
+        private UILabel uiLabel1;
+        private UITextBox IntervalDetailMax;
+        private UILabel LblSecond3;
+        private UITextBox IntervalDetailMin;
+        private UILabel LblIntervalDetail;
+        private UISymbolButton BtnReset;
+        private UITextBox Password;
+        private UILabel LblPassword;
+        private UITextBox Username;
+        private UILabel LblUsername;
+        private UILabel LblLogin;
+        private UILabel LblInterval;
+        private UILabel LblOptions;
+        private UICheckBox IsSaveOnlyHasPhone;
+        private UILabel FilterPhoneInitialInfo;
+        private UITextBox FilterPhoneInitial;
+        private UILabel LblPhoneFormat;
+        private UILabel LblFilterPhoneInitial;
+        private UIComboBox PhoneFormat;
+
+        public FrmDalveNexSetting(AppSession session)
+        {
+            checked
+            {
+                InitializeComponent();
+                Session = session;
+                TabOptions.BackColor = BackColor;
+                TabFilters.BackColor = BackColor;
+                App.TranslateForms.Add(this);
+                TranslateForm();
+            }
+        }
+        private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            checked
+            {
+                Session.Cfg.PhoneFormat = PhoneFormat.Text;
+                if (SdhInit) SetFilterPhoneInitial();
+            }
+        }
+        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        {
+            checked
+            {
+                SetCfg(Session.Cfg);
+                SdhInit = true;
+                SetFilterPhoneInitial();
+            }
+        }
+
+        private void BtnReset_Click(object sender, EventArgs e)
+        {
+            AppSettings cfg = new AppSettings();
+            SetCfg(cfg);
+        }
+
+        private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
+        {
+            Session.Cfg.IsSaveOnlyHasPhone = (bool)IsSaveOnlyHasPhone.Checked;
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            checked
+            {
+                int step = 0;
+
+                try
+                {
+                    Session.Cfg.PhoneFormat = PhoneFormat.Text;
+                    Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                    step = 2;
+                    if (IntervalListMin.Text == "0") IntervalListMin.Text = "1";
+                    if (IntervalListMax.Text == "0") IntervalListMax.Text = "1";
+                    if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "1";
+                    if (IntervalNextPageMax.Text == "0") IntervalNextPageMax.Text = "1";
+                    if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "1";
+                    if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "1";
+
+                    if (StringHelper.Right(FilterUrls.Text, 1) == ";") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
+                    step = 3;
+                    Session.Cfg.Username = Username.Text;
+                    Session.Cfg.Password = Password.Text.EncryptRSA("");
+                    Session.Cfg.IsSaveOnlyHasPhone = (bool)IsSaveOnlyHasPhone.Checked;
+
+                    Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
+                    Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
+                    Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
+                    Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
+                    Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
+                    Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
+                
+                    Session.Cfg.FilterUrls = FilterUrls.Text;
+                    Session.LastUpdate = DateTime.Now;
+
+                }
+                catch (Exception ex)
+                {
+                    App.Debug($"DvVfm.dvvo.lk step:{step}, error: {ex.Message}", "Options");
+                }
+            }
+        }
+
+        private void FilterPhoneInitial_TextChanged(object sender, EventArgs e)
+        {
+            if (SdhInit) SetFilterPhoneInitial();
+        }
+
+        public void SetCfg(AppSettings cfg)
+        {
+            checked
+            {
+                Username.Text = cfg.Username;
+                Password.Text = "";
+                FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
+                PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
+                if (!string.IsNullOrEmpty(cfg.Password)) Password.Text = cfg.Password.DecryptRSA("");
+
+                IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
+
+                IntervalListMin.Text = cfg.IntervalListMin.ToString();
+                IntervalListMax.Text = cfg.IntervalListMax.ToString();
+                IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
+                IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
+                IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
+                IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
+                FilterUrls.Text = cfg.FilterUrls;
+
+            }
+        }
+
+        public void TranslateForm()
+        {
+            TranslationText T = BaseConfig<TranslationText>.Current;
+            Text = T.Options;
+            TabOptions.Text = T.Options;
+            TabFilters.Text = T.Filters;
+            LblLogin.Text = T.Login;
+            LblUsername.Text = T.Username;
+            LblPassword.Text = T.Password;
+            LblOptions.Text = T.Options;
+            IsSaveOnlyHasPhone.Text = T.IsSaveOnlyHasPhone;
+            LblInterval.Text = T.Interval;
+
+            LblIntervalList.Text = T.GetDetail;
+            LblIntervalNextPage.Text = T.NextPage;
+            LblIntervalDetail.Text = T.GetDetail;
+
+            LblSecond1.Text = T.Seconds;
+            LblSecond2.Text = T.Seconds;
+            LblSecond3.Text = T.Seconds;
+            LblFilterUrls.Text = T.FilterBlockedUrls;
+            BtnReset.Text = T.ResetDefault;
+        }
+        public void SetFilterPhoneInitial()
+        {
+
+            checked
+            {
+                string result = "";
+                string secondPart;
+                try
+                {
+                    FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(" ", "");
+                    Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                    if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
+                    {
+                        secondPart = StringHelper.GetBetween(PhoneFormat.Text, $"{{", $"Ʉ1}}");
+                        if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
+                        {
+                            var secondParts = FilterPhoneInitial.Text.Split(";".ToCharArray());
+                            var result2 = new List<string>();
+                            foreach (var part in secondParts)
+                            {
+                                result2.Add(secondPart + part + "Ʉ2}");
+                            }
+                            result = string.Join("|", result2);
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    App.Debug($"SetFilterPhoneInitial ex: {ex.Message}");
+                }
+                FilterPhoneInitialInfo.Text = result + " " + Sunny.UI.BaseConfig<TranslationText>.Current.PhoneInitial;
+            }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+
+}
