@@ -122,7 +122,7 @@ namespace Obsalin
                     Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
                 
                     Session.Cfg.FilterUrls = FilterUrls.Text;
-                    Session.LastUpdate = DateTime.Now;
+                    Session.LastUpdate = DateTime.UtcNow;
 
                 }
                 catch (Exception ex)
@@ -173,7 +173,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = T.IsSaveOnlyHasPhone;
             LblInterval.Text = T.Interval;
 
-            LblIntervalList.Text = T.GetDetail;
+            LblIntervalList.Text = T.GetList;
             LblIntervalNextPage.Text = T.NextPage;
             LblIntervalDetail.Text = T.GetDetail;
 

@@ -56,7 +56,8 @@ public class FrmDalveNexSettingTests
         Assert.Equal("pw", session.Cfg.Password.DecryptRSA(""));
         Assert.Equal(1, session.Cfg.IntervalListMin);
         Assert.Equal("a.com;b.com", session.Cfg.FilterUrls);
-        Assert.NotEqual(default(DateTime), session.LastUpdate);
+        Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
+        Assert.True((DateTime.UtcNow - session.LastUpdate).TotalMinutes < 1);
     }
 
     [Fact]
@@ -136,6 +137,7 @@ public class FrmDalveNexSettingTests
                 Assert.Equal("Opsi", form.Text);
                 Assert.Equal("Opsi", Text(form, "TabOptions"));
                 Assert.Equal(texts.GetDetail, Text(form, "LblIntervalDetail"));
+                Assert.NotEqual(Text(form, "LblIntervalList"), Text(form, "LblIntervalDetail"));
             }
         }
         finally { texts.Options = options; }
