@@ -110,6 +110,7 @@ namespace Obsalin
 
                     if (StringHelper.Right(FilterUrls.Text, 1) == ";") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
                     step = 3;
+                    foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(box.Text);
                     Session.Cfg.Username = Username.Text;
                     Session.Cfg.Password = Password.Text.EncryptRSA("");
                     Session.Cfg.IsSaveOnlyHasPhone = (bool)IsSaveOnlyHasPhone.Checked;
@@ -128,6 +129,8 @@ namespace Obsalin
                 catch (Exception ex)
                 {
                     App.Debug($"DvVfm.dvvo.lk step:{step}, error: {ex.Message}", "Options");
+                    DialogResult = DialogResult.None;
+                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
         }

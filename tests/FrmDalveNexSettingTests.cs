@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Obsalin;
 using Sunny.UI;
@@ -61,25 +61,24 @@ public class FrmDalveNexSettingTests
     }
 
     [Fact]
-    public void OkWithANonNumberIntervalReportsStepThreeAndKeepsTheFieldsBeforeIt()
+    public void OkWithANonNumberIntervalWarnsKeepsTheDialogOpenAndSavesNothing()
     {
         var session = new AppSession("olx", "OLX", new AppSettings());
-        var output = new StringWriter();
-        var stdout = Console.Out;
+        var warnings = new List<string>();
         using (var form = Open(session))
+        using (var closer = new Timer { Interval = 100 })
         {
+            closer.Tick += (s, e) => { foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f != form).ToList()) { warnings.Add(box.Text); box.Close(); } };
             Set(form, "Username", "carol");
             Set(form, "IntervalDetailMin", "7");
             Set(form, "IntervalDetailMax", "x");
-            Set(form, "FilterUrls", "a.com");
-            Console.SetOut(output);
-            try { Click(form, "btnOK"); }
-            finally { Console.SetOut(stdout); }
+            closer.Start();
+            Click(form, "btnOK");
+            Assert.Equal(DialogResult.None, form.DialogResult);
+            Assert.Equal(new[] { form.Text }, warnings);
         }
-        Assert.Contains("step:3", output.ToString());
-        Assert.Equal("carol", session.Cfg.Username);
-        Assert.Equal(7, session.Cfg.IntervalDetailMin);
-        Assert.NotEqual("a.com", session.Cfg.FilterUrls);
+        Assert.NotEqual("carol", session.Cfg.Username);
+        Assert.NotEqual(7, session.Cfg.IntervalDetailMin);
     }
 
     [Fact]
