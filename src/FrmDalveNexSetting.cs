@@ -51,32 +51,23 @@ namespace Obsalin
 
         public FrmDalveNexSetting(AppSession session)
         {
-            checked
-            {
-                InitializeComponent();
-                Session = session;
-                TabOptions.BackColor = BackColor;
-                TabFilters.BackColor = BackColor;
-                App.TranslateForms.Add(this);
-                TranslateForm();
-            }
+            InitializeComponent();
+            Session = session;
+            TabOptions.BackColor = BackColor;
+            TabFilters.BackColor = BackColor;
+            App.TranslateForms.Add(this);
+            TranslateForm();
         }
         private void PhoneFormat_SelectedIndexChanged(object sender, EventArgs e)
         {
-            checked
-            {
-                Session.Cfg.PhoneFormat = PhoneFormat.Text;
-                if (SdhInit) SetFilterPhoneInitial();
-            }
+            Session.Cfg.PhoneFormat = PhoneFormat.Text;
+            if (SdhInit) SetFilterPhoneInitial();
         }
         private void FrmInstagramSetting_Load(object sender, EventArgs e)
         {
-            checked
-            {
-                SetCfg(Session.Cfg);
-                SdhInit = true;
-                SetFilterPhoneInitial();
-            }
+            SetCfg(Session.Cfg);
+            SdhInit = true;
+            SetFilterPhoneInitial();
         }
 
         private void BtnReset_Click(object sender, EventArgs e)
@@ -92,46 +83,43 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            checked
+            int step = 0;
+
+            try
             {
-                int step = 0;
+                Session.Cfg.PhoneFormat = PhoneFormat.Text;
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                step = 2;
+                if (IntervalListMin.Text == "0") IntervalListMin.Text = "1";
+                if (IntervalListMax.Text == "0") IntervalListMax.Text = "1";
+                if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "1";
+                if (IntervalNextPageMax.Text == "0") IntervalNextPageMax.Text = "1";
+                if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "1";
+                if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "1";
 
-                try
-                {
-                    Session.Cfg.PhoneFormat = PhoneFormat.Text;
-                    Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
-                    step = 2;
-                    if (IntervalListMin.Text == "0") IntervalListMin.Text = "1";
-                    if (IntervalListMax.Text == "0") IntervalListMax.Text = "1";
-                    if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "1";
-                    if (IntervalNextPageMax.Text == "0") IntervalNextPageMax.Text = "1";
-                    if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "1";
-                    if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "1";
+                if (StringHelper.Right(FilterUrls.Text, 1) == ";") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
+                step = 3;
+                foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(box.Text);
+                Session.Cfg.Username = Username.Text;
+                Session.Cfg.Password = Password.Text.EncryptRSA("");
+                Session.Cfg.IsSaveOnlyHasPhone = (bool)IsSaveOnlyHasPhone.Checked;
 
-                    if (StringHelper.Right(FilterUrls.Text, 1) == ";") FilterUrls.Text = StringHelper.Left(FilterUrls.Text, FilterUrls.Text.Length - 1);
-                    step = 3;
-                    foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(box.Text);
-                    Session.Cfg.Username = Username.Text;
-                    Session.Cfg.Password = Password.Text.EncryptRSA("");
-                    Session.Cfg.IsSaveOnlyHasPhone = (bool)IsSaveOnlyHasPhone.Checked;
+                Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
+                Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
+                Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
+                Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
+                Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
+                Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
+            
+                Session.Cfg.FilterUrls = FilterUrls.Text;
+                Session.LastUpdate = DateTime.UtcNow;
 
-                    Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
-                    Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
-                    Session.Cfg.IntervalNextPageMin = Convert.ToInt32(IntervalNextPageMin.Text);
-                    Session.Cfg.IntervalNextPageMax = Convert.ToInt32(IntervalNextPageMax.Text);
-                    Session.Cfg.IntervalDetailMin = Convert.ToInt32(IntervalDetailMin.Text);
-                    Session.Cfg.IntervalDetailMax = Convert.ToInt32(IntervalDetailMax.Text);
-                
-                    Session.Cfg.FilterUrls = FilterUrls.Text;
-                    Session.LastUpdate = DateTime.UtcNow;
-
-                }
-                catch (Exception ex)
-                {
-                    App.Debug($"DvVfm.dvvo.lk step:{step}, error: {ex.Message}", "Options");
-                    DialogResult = DialogResult.None;
-                    MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                }
+            }
+            catch (Exception ex)
+            {
+                App.Debug($"DvVfm.dvvo.lk step:{step}, error: {ex.Message}", "Options");
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -142,25 +130,22 @@ namespace Obsalin
 
         public void SetCfg(AppSettings cfg)
         {
-            checked
-            {
-                Username.Text = cfg.Username;
-                Password.Text = "";
-                FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
-                PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
-                if (!string.IsNullOrEmpty(cfg.Password)) Password.Text = cfg.Password.DecryptRSA("");
+            Username.Text = cfg.Username;
+            Password.Text = "";
+            FilterPhoneInitial.Text = cfg.FilterPhoneInitial;
+            PhoneFormat.SelectedIndex = PhoneFormat.FindStringExact(cfg.PhoneFormat);
+            if (!string.IsNullOrEmpty(cfg.Password)) Password.Text = cfg.Password.DecryptRSA("");
 
-                IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
+            IsSaveOnlyHasPhone.Checked = cfg.IsSaveOnlyHasPhone;
 
-                IntervalListMin.Text = cfg.IntervalListMin.ToString();
-                IntervalListMax.Text = cfg.IntervalListMax.ToString();
-                IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
-                IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
-                IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
-                IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
-                FilterUrls.Text = cfg.FilterUrls;
+            IntervalListMin.Text = cfg.IntervalListMin.ToString();
+            IntervalListMax.Text = cfg.IntervalListMax.ToString();
+            IntervalNextPageMin.Text = cfg.IntervalNextPageMin.ToString();
+            IntervalNextPageMax.Text = cfg.IntervalNextPageMax.ToString();
+            IntervalDetailMin.Text = cfg.IntervalDetailMin.ToString();
+            IntervalDetailMax.Text = cfg.IntervalDetailMax.ToString();
+            FilterUrls.Text = cfg.FilterUrls;
 
-            }
         }
 
         public void TranslateForm()
@@ -189,35 +174,32 @@ namespace Obsalin
         public void SetFilterPhoneInitial()
         {
 
-            checked
+            string result = "";
+            string secondPart;
+            try
             {
-                string result = "";
-                string secondPart;
-                try
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(" ", "");
+                Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
+                if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(" ", "");
-                    Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
-                    if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
+                    secondPart = StringHelper.GetBetween(PhoneFormat.Text, $"{{", $"Ʉ1}}");
+                    if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        secondPart = StringHelper.GetBetween(PhoneFormat.Text, $"{{", $"Ʉ1}}");
-                        if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
+                        var secondParts = FilterPhoneInitial.Text.Split(";".ToCharArray());
+                        var result2 = new List<string>();
+                        foreach (var part in secondParts)
                         {
-                            var secondParts = FilterPhoneInitial.Text.Split(";".ToCharArray());
-                            var result2 = new List<string>();
-                            foreach (var part in secondParts)
-                            {
-                                result2.Add(secondPart + part + "Ʉ2}");
-                            }
-                            result = string.Join("|", result2);
+                            result2.Add(secondPart + part + "Ʉ2}");
                         }
+                        result = string.Join("|", result2);
                     }
                 }
-                catch (Exception ex)
-                {
-                    App.Debug($"SetFilterPhoneInitial ex: {ex.Message}");
-                }
-                FilterPhoneInitialInfo.Text = result + " " + Sunny.UI.BaseConfig<TranslationText>.Current.PhoneInitial;
             }
+            catch (Exception ex)
+            {
+                App.Debug($"SetFilterPhoneInitial ex: {ex.Message}");
+            }
+            FilterPhoneInitialInfo.Text = result + " " + Sunny.UI.BaseConfig<TranslationText>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
