@@ -3,9 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Obsalin;
 using Sunny.UI;
-using System.Xml.Serialization;
 
 namespace Obsalin
 {
@@ -72,13 +70,12 @@ namespace Obsalin
 
         private void BtnReset_Click(object sender, EventArgs e)
         {
-            AppSettings cfg = new AppSettings();
-            SetCfg(cfg);
+            SetCfg(new AppSettings());
         }
 
         private void IsSaveOnlyHasPhone_CheckedChanged(object sender, EventArgs e)
         {
-            Session.Cfg.IsSaveOnlyHasPhone = (bool)IsSaveOnlyHasPhone.Checked;
+            Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -102,7 +99,7 @@ namespace Obsalin
                 foreach (var box in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax }) Convert.ToInt32(box.Text);
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
-                Session.Cfg.IsSaveOnlyHasPhone = (bool)IsSaveOnlyHasPhone.Checked;
+                Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
 
                 Session.Cfg.IntervalListMin = Convert.ToInt32(IntervalListMin.Text);
                 Session.Cfg.IntervalListMax = Convert.ToInt32(IntervalListMax.Text);
@@ -182,7 +179,7 @@ namespace Obsalin
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    secondPart = StringHelper.GetBetween(PhoneFormat.Text, $"{{", $"Ʉ1}}");
+                    secondPart = StringHelper.GetBetween(PhoneFormat.Text, "{", "Ʉ1}");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         var secondParts = FilterPhoneInitial.Text.Split(";".ToCharArray());
@@ -199,7 +196,7 @@ namespace Obsalin
             {
                 App.Debug($"SetFilterPhoneInitial ex: {ex.Message}");
             }
-            FilterPhoneInitialInfo.Text = result + " " + Sunny.UI.BaseConfig<TranslationText>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = result + " " + BaseConfig<TranslationText>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
