@@ -172,23 +172,22 @@ namespace Obsalin
         {
 
             string result = "";
-            string secondPart;
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace(" ", "");
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty(PhoneFormat.Text) && !string.IsNullOrEmpty(FilterPhoneInitial.Text))
                 {
-                    secondPart = StringHelper.GetBetween(PhoneFormat.Text, "{", "Ʉ1}");
+                    string prefix = StringHelper.GetBetween(PhoneFormat.Text, "{", "Ʉ1}");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var secondParts = FilterPhoneInitial.Text.Split(";".ToCharArray());
-                        var result2 = new List<string>();
-                        foreach (var part in secondParts)
+                        var initials = FilterPhoneInitial.Text.Split(";".ToCharArray());
+                        var patterns = new List<string>();
+                        foreach (var initial in initials)
                         {
-                            result2.Add(secondPart + part + "Ʉ2}");
+                            patterns.Add(prefix + initial + "Ʉ2}");
                         }
-                        result = string.Join("|", result2);
+                        result = string.Join("|", patterns);
                     }
                 }
             }
