@@ -59,7 +59,7 @@ namespace Obsalin
             foreach (var field in typeof(FrmDalveNexSetting).GetFields(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 if (field.GetValue(this) is Control control) control.Name = field.Name;
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmDalveNexSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;

@@ -61,7 +61,7 @@ namespace Obsalin
             Session.Cfg.PhoneFormat = PhoneFormat.Text;
             if (SdhInit) SetFilterPhoneInitial();
         }
-        private void FrmInstagramSetting_Load(object sender, EventArgs e)
+        private void FrmDalveNexSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Cfg);
             SdhInit = true;
