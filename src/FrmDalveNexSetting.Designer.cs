@@ -32,17 +32,17 @@ namespace Obsalin
             LblInterval = Put(TabOptions, new UILabel(), 10, 240, 200);
             LblIntervalList = Put(TabOptions, new UILabel(), 20, 271, 110);
             IntervalListMin = Put(TabOptions, new UITextBox(), 140, 268, 50);
-            uiLabel11 = Put(TabOptions, new UILabel(), 195, 271, 15, "-");
+            LblIntervalListDash = Put(TabOptions, new UILabel(), 195, 271, 15, "-");
             IntervalListMax = Put(TabOptions, new UITextBox(), 215, 268, 50);
             LblSecond1 = Put(TabOptions, new UILabel(), 270, 271, 80);
             LblIntervalNextPage = Put(TabOptions, new UILabel(), 20, 299, 110);
             IntervalNextPageMin = Put(TabOptions, new UITextBox(), 140, 296, 50);
-            uiLabel7 = Put(TabOptions, new UILabel(), 195, 299, 15, "-");
+            LblIntervalNextPageDash = Put(TabOptions, new UILabel(), 195, 299, 15, "-");
             IntervalNextPageMax = Put(TabOptions, new UITextBox(), 215, 296, 50);
             LblSecond2 = Put(TabOptions, new UILabel(), 270, 299, 80);
             LblIntervalDetail = Put(TabOptions, new UILabel(), 20, 327, 110);
             IntervalDetailMin = Put(TabOptions, new UITextBox(), 140, 324, 50);
-            uiLabel1 = Put(TabOptions, new UILabel(), 195, 327, 15, "-");
+            LblIntervalDetailDash = Put(TabOptions, new UILabel(), 195, 327, 15, "-");
             IntervalDetailMax = Put(TabOptions, new UITextBox(), 215, 324, 50);
             LblSecond3 = Put(TabOptions, new UILabel(), 270, 327, 80);
 
